@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class HomeUnconditionalReach : MonoBehaviour
+{
+	public UIHandler uihandlerScript;
+	public HomeUnconditionalReach()
+	{
+	}
+	private void Start()
+	{
+	}
+	private void OnTriggerEnter(Collider other)
+	{
+		int @int = PlayerPrefs.GetInt("SelectedLevel");
+		// Any object tagged player completes the level, with no other condition.
+		if (other.gameObject.tag == "player")
+		{
+			this.uihandlerScript.GameComplete();
+		}
+		// In level 2, child 0 of any entering object is hidden, even if it is not the player.
+		if (@int == 2)
+		{
+			other.gameObject.transform.GetChild(0).gameObject.SetActive(false);
+		}
+	}
+	private void Update()
+	{
+	}
+}

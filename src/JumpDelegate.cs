@@ -1,0 +1,4 @@
+/// <summary>
+/// Parameterless callback signature for jump events.
+/// </summary>
+public delegate void JumpDelegate();
