@@ -161,7 +161,6 @@ public class DungDropTests : SceneTest
 		Assert.False(field.HelpingArrows.activeSelf);
 
 		Enter(field.gameObject, dude);
-		Run(2f);
 		Assert.True(field.Joystick.activeSelf && controller.enabled);
 	}
 
