@@ -64,9 +64,10 @@ namespace UnityEngine
 			foreach (MonoBehaviour behaviour in Live().Where(b => b.started && b.enabled)) Call(behaviour, "Update");
 			if (Time.timeScale != 0f)
 			{
-				foreach (var invoke in invokes.Where(i => i.due <= now + Tolerance).OrderBy(i => i.due).ToList())
+				var dueInvokes = invokes.Where(i => i.due <= now + Tolerance).OrderBy(i => i.due).ToList();
+				invokes.RemoveAll(i => i.due <= now + Tolerance);
+				foreach (var invoke in dueInvokes)
 				{
-					invokes.Remove(invoke);
 					if (!invoke.behaviour.Gone) Call(invoke.behaviour, invoke.method);
 				}
 			}
@@ -75,11 +76,9 @@ namespace UnityEngine
 			List<(Object target, double due)> due;
 			while ((due = destroys.Where(d => d.due <= now + Tolerance).ToList()).Count > 0)
 			{
-				foreach (var destroy in due)
-				{
-					destroys.Remove(destroy);
-					Remove(destroy.target);
-				}
+				// Taken out by time, not by Object.Equals, which holds destroyed objects equal.
+				destroys.RemoveAll(d => d.due <= now + Tolerance);
+				foreach (var destroy in due) Remove(destroy.target);
 			}
 		}
 
