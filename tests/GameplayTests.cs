@@ -220,6 +220,12 @@ public class ReachingHomeTests : SceneTest
 		Enter(reach.gameObject, cow);
 		Assert.False(ui.GameCompletePanel.activeSelf);
 		Assert.False(cow.transform.GetChild(0).gameObject.activeSelf);
+		GameObject calf = Object("Calf");
+		Object("CalfChild0", calf);
+		Enter(home.gameObject, calf);
+		Enter(home.gameObject, Object("Ground"));
+		Enter(reach.gameObject, GameObject.Find("Ground"));
+		Assert.False(ui.GameCompletePanel.activeSelf || calf.transform.GetChild(0).gameObject.activeSelf);
 		GameObject player = Visitor("Dude", 0, "Untagged");
 		player.tag = "player";
 		Enter(reach.gameObject, player);
