@@ -27,8 +27,8 @@ public class GrossCatching : MonoBehaviour
 		{
 			// The food is parented to the horse head, so the local offset below is measured from
 			// that head.
-			GameObject gameObject = GameObject.FindGameObjectWithTag("HorseHead");
-			base.transform.parent = gameObject.transform;
+			GameObject horseHead = GameObject.FindGameObjectWithTag("HorseHead");
+			base.transform.parent = horseHead.transform;
 			base.transform.localPosition = new Vector3(0.151f, -0.569f, 0.361f);
 			this.mapPointOfFood.SetActive(false);
 			this.HomeTriger.SetActive(true);

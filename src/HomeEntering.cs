@@ -8,7 +8,7 @@ public class HomeEntering : MonoBehaviour
 	}
 	private void OnTriggerEnter(Collider other)
 	{
-		int @int = PlayerPrefs.GetInt("SelectedLevel");
+		int level = PlayerPrefs.GetInt("SelectedLevel");
 		Debug.Log(other.gameObject.name);
 		Debug.Log(other.gameObject.tag);
 		// A Food tag short-circuits the check. Otherwise a farmer must be among children 1, 3 and 4
@@ -18,7 +18,7 @@ public class HomeEntering : MonoBehaviour
 			this.uihandlerScript.GameComplete();
 		}
 		// In level 2, child 0 of whatever entered, if it has one, is hidden, whether or not the level completed.
-		if (@int == 2 && other.gameObject.transform.childCount > 0)
+		if (level == 2 && other.gameObject.transform.childCount > 0)
 		{
 			other.gameObject.transform.GetChild(0).gameObject.SetActive(false);
 		}

@@ -11,14 +11,14 @@ public class HomeUnconditionalReach : MonoBehaviour
 	}
 	private void OnTriggerEnter(Collider other)
 	{
-		int @int = PlayerPrefs.GetInt("SelectedLevel");
+		int level = PlayerPrefs.GetInt("SelectedLevel");
 		// Any object tagged player completes the level, with no other condition.
 		if (other.gameObject.tag == "player")
 		{
 			this.uihandlerScript.GameComplete();
 		}
 		// In level 2, child 0 of any entering object that has one is hidden, even if it is not the player.
-		if (@int == 2 && other.gameObject.transform.childCount > 0)
+		if (level == 2 && other.gameObject.transform.childCount > 0)
 		{
 			other.gameObject.transform.GetChild(0).gameObject.SetActive(false);
 		}

@@ -17,8 +17,8 @@ public class HorseControlling : MonoBehaviour
 	/// </summary>
 	private void Start()
 	{
-	int @int = PlayerPrefs.GetInt("SelectedLevel");
-	if (@int == 1)
+	int level = PlayerPrefs.GetInt("SelectedLevel");
+	if (level == 1)
 	{
 	this.JoystickCntrler.enabled = false;
 	this.A_HorsesplineMove.enabled = false;

@@ -13,13 +13,13 @@ public class LevelEnding : MonoBehaviour
 	}
 	private void Start()
 	{
-	int @int = PlayerPrefs.GetInt("SelectedLevel");
+	int level = PlayerPrefs.GetInt("SelectedLevel");
 	// Update hides JumpButton every frame, so the level 2 activation below only lasts until the
 	// first Update.
 	this.OwnCam.SetActive(false);
 	this.Rider.SetActive(false);
 	this.JumpButton.SetActive(false);
-	if (@int == 2)
+	if (level == 2)
 	{
 		this.MapRolaInThirdLevel.SetActive(true);
 		this.JumpButton.SetActive(true);
@@ -27,12 +27,12 @@ public class LevelEnding : MonoBehaviour
 	}
 	private void OnTriggerEnter(Collider other)
 	{
-		int @int = PlayerPrefs.GetInt("SelectedLevel");
+		int level = PlayerPrefs.GetInt("SelectedLevel");
 		Debug.Log(other.gameObject.name);
 		Debug.Log(other.gameObject.tag);
 		// Level 2 hides children 1 and 0 of the player and ends after 3 s. Level 3 hides children
 		// 3 and 0 and ends after 4 s. Other levels do nothing here.
-		if (@int == 2 && other.gameObject.name == "Dude")
+		if (level == 2 && other.gameObject.name == "Dude")
 		{
 			this.Arrows.SetActive(false);
 			other.gameObject.transform.GetChild(1).gameObject.SetActive(false);
@@ -41,7 +41,7 @@ public class LevelEnding : MonoBehaviour
 			this.OwnCam.SetActive(true);
 			base.Invoke("GameDone", 3f);
 		}
-		if (@int == 3 && other.gameObject.name == "Dude")
+		if (level == 3 && other.gameObject.name == "Dude")
 		{
 			this.Arrows.SetActive(false);
 			other.gameObject.transform.GetChild(3).gameObject.SetActive(false);

@@ -16,10 +16,10 @@ public class LionAttacking : MonoBehaviour
 	}
 	private void OnTriggerEnter(Collider other)
 	{
-		LionScript componentInChildren = this.Lion.GetComponentInChildren<LionScript>();
+		LionScript lionScript = this.Lion.GetComponentInChildren<LionScript>();
 		// Distance is written by LionScript in its Update, so this reads last frame's value. The
 		// lion must be within 25 units.
-		if (other.name == "Dude" && componentInChildren.Distance <= 25f)
+		if (other.name == "Dude" && lionScript.Distance <= 25f)
 		{
 			Debug.Log(other.name == "Dude");
 			this.enemyhandlingScript.IsRng = true;

@@ -17,9 +17,9 @@ public class MapPoint : MonoBehaviour
 		this.MapPointMidPointInstance = (GameObject)UnityEngine.Object.Instantiate(this.MapPointMidPoint);
 		// Reads the parent's name, so this object must have a parent or the log throws.
 		Debug.Log("Instantiating From " + base.gameObject.name + "With Parent name" + base.transform.parent.gameObject.name);
-		MidPoint component = this.MapPointMidPointInstance.GetComponent<MidPoint>();
-		component.Player = GameObject.FindGameObjectWithTag("player");
-		component.MapPoint = base.gameObject;
+		MidPoint midPoint = this.MapPointMidPointInstance.GetComponent<MidPoint>();
+		midPoint.Player = GameObject.FindGameObjectWithTag("player");
+		midPoint.MapPoint = base.gameObject;
 	}
 	}
 	private void OnDestroy()

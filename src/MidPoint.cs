@@ -28,10 +28,10 @@ public class MidPoint : MonoBehaviour
 	private void Update()
 	{
 		base.transform.position = this.LerpByDistance(this.Player.transform.position, this.MapPoint.transform.position, this.Distance);
-		float num = Vector3.Distance(this.Player.transform.position, this.MapPoint.transform.position);
+		float distanceToPoint = Vector3.Distance(this.Player.transform.position, this.MapPoint.transform.position);
 		// Within 250 units the real map point sprite shows. Farther away, the midpoint marker
 		// shows 250 units out from the player.
-		if (num < this.Distance)
+		if (distanceToPoint < this.Distance)
 		{
 			this.Image.enabled = false;
 			this.MapPointImage.enabled = true;
