@@ -44,7 +44,7 @@ public class MASHSettings : ScriptableObject
 		{
 			if (MASHSettings.instance == null)
 			{
-				MASHSettings.instance = (Resources.Load("MASH Ids") as MASHSettings);
+				MASHSettings.instance = Resources.Load(MASHSettings.cbSettingsAssetName) as MASHSettings;
 				if (MASHSettings.instance == null)
 				{
 					MASHSettings.instance = ScriptableObject.CreateInstance<MASHSettings>();

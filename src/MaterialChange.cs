@@ -18,7 +18,7 @@ public class MaterialChange : MonoBehaviour
 	{
 		GUI.skin = this.customSkin;
 		// A 200-pixel-wide area, centred horizontally and 70 pixels up from the bottom edge.
-		GUILayout.BeginArea(new Rect((float)(Screen.width / 2 - 100), (float)(Screen.height - 70), 200f, 50f));
+		GUILayout.BeginArea(new Rect(Screen.width / 2 - 100, Screen.height - 70, 200f, 50f));
 		GUI.Box(new Rect(10f, 10f, 190f, 40f), string.Empty);
 		GUI.Label(new Rect(62f, 20f, 100f, 20f), "Expression" + (this.index + 1));
 		if (GUI.Button(new Rect(15f, 15f, 30f, 30f), "<<"))

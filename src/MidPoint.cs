@@ -22,8 +22,7 @@ public class MidPoint : MonoBehaviour
 	/// </summary>
 	public Vector3 LerpByDistance(Vector3 A, Vector3 B, float x)
 	{
-		Vector3 a = x * Vector3.Normalize(B - A) + A;
-		return a;
+		return x * Vector3.Normalize(B - A) + A;
 	}
 	private void Update()
 	{
