@@ -3,9 +3,6 @@ using UnityEngine;
 public class Billboard : MonoBehaviour
 {
 	public Camera camera;
-	public Billboard()
-	{
-	}
 	private void Update()
 	{
 	// Matches the camera's orientation instead of looking at its position, so all billboards stay

@@ -5,9 +5,6 @@ public class Boat : MonoBehaviour
 	private float orgY;
 	private float waveSpeed = 1f;
 	private float moveDis = 0.2f;
-	public Boat()
-	{
-	}
 	private void Start()
 	{
 		// orgY is taken once at start, so any later change to Y is overwritten every frame.

@@ -3,9 +3,6 @@ using UnityEngine;
 public class Effect : MonoBehaviour
 {
 	public GameObject wood;
-	public Effect()
-	{
-	}
 	private void Start()
 	{
 		this.wood.SetActive(false);

@@ -7,7 +7,4 @@ public class EnemyHandling : MonoBehaviour
 {
 	public bool IsRng;
 	public bool IsMov = true;
-	public EnemyHandling()
-	{
-	}
 }

@@ -19,9 +19,6 @@ public class FIeldUriya : MonoBehaviour
 	public GameObject AttackButton;
 	public GameObject jumpButton;
 	public GameObject mapPointInMap;
-	public FIeldUriya()
-	{
-	}
 	private void Start()
 	{
 	this.jumpButton.SetActive(false);

@@ -3,9 +3,6 @@ using UnityEngine;
 public class FruitCatching : MonoBehaviour
 {
 	public UIHandler UihandlerScript;
-	public FruitCatching()
-	{
-	}
 	private void Start()
 	{
 	}

@@ -3,9 +3,6 @@ using UnityEngine;
 public class FruitDroper : MonoBehaviour
 {
 	public string FruitDropName;
-	public FruitDroper()
-	{
-	}
 	private void Start()
 	{
 	}

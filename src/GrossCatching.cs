@@ -7,9 +7,6 @@ public class GrossCatching : MonoBehaviour
 	public GameObject Player;
 	public GameObject HomeTriger;
 	public GameObject mapPointOfFood;
-	public GrossCatching()
-	{
-	}
 	private void Start()
 	{
 	// The home trigger must have at least two children.

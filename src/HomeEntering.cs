@@ -3,9 +3,6 @@ using UnityEngine;
 public class HomeEntering : MonoBehaviour
 {
 	public UIHandler uihandlerScript;
-	public HomeEntering()
-	{
-	}
 	private void OnTriggerEnter(Collider other)
 	{
 		int level = PlayerPrefs.GetInt("SelectedLevel");

@@ -3,9 +3,6 @@ using UnityEngine;
 public class HomeUnconditionalReach : MonoBehaviour
 {
 	public UIHandler uihandlerScript;
-	public HomeUnconditionalReach()
-	{
-	}
 	private void Start()
 	{
 	}

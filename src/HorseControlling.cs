@@ -8,9 +8,6 @@ public class HorseControlling : MonoBehaviour
 	public GameObject race;
 	public Animator A_HorseAnimator;
 	public Animator B_HorseAnimator;
-	public HorseControlling()
-	{
-	}
 	/// <summary>
 	/// All four countdown children start hidden on every level. Only level 1 shows the race root
 	/// and holds the horses and joystick until Race4.

@@ -3,9 +3,6 @@ using UnityEngine;
 public class Intro_GuiButton : MonoBehaviour
 {
 	public GUISkin customSkin;
-	public Intro_GuiButton()
-	{
-	}
 	private void OnGUI()
 	{
 		GUI.skin = this.customSkin;

@@ -4,9 +4,6 @@ public class Level10Handler : MonoBehaviour
 {
 	public GameObject CamPosition;
 	public GameObject Cam;
-	public Level10Handler()
-	{
-	}
 	private void Start()
 	{
 	// The camera is placed once at start and is not followed afterwards.

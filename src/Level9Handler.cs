@@ -7,9 +7,6 @@ public class Level9Handler : MonoBehaviour
 	public GameObject Player;
 	public GameObject FruitsToDeliver;
 	public GameObject FruitsLocalPosition;
-	public Level9Handler()
-	{
-	}
 	private void Start()
 	{
 	this.Cam.transform.position = this.CamPosition.transform.position;

@@ -8,9 +8,6 @@ public class LevelEnding : MonoBehaviour
 	public GameObject Rider;
 	public GameObject JumpButton;
 	public GameObject MapRolaInThirdLevel;
-	public LevelEnding()
-	{
-	}
 	private void Start()
 	{
 	int level = PlayerPrefs.GetInt("SelectedLevel");

@@ -4,9 +4,6 @@ public class LionAttacking : MonoBehaviour
 {
 	public GameObject Lion;
 	public EnemyHandling enemyhandlingScript;
-	public LionAttacking()
-	{
-	}
 	private void Start()
 	{
 	base.Invoke("Attacking", 10f);

@@ -4,9 +4,6 @@ public class LionScript : MonoBehaviour
 {
 	public Transform player;
 	public float Distance;
-	public LionScript()
-	{
-	}
 	private void Start()
 	{
 	}

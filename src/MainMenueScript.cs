@@ -2,9 +2,6 @@ using UnityEngine;
 
 public class MainMenueScript : MonoBehaviour
 {
-	public MainMenueScript()
-	{
-	}
 	private void Start()
 	{
 	}

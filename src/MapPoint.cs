@@ -5,9 +5,6 @@ public class MapPoint : MonoBehaviour
 {
 	public GameObject MapPointMidPoint;
 	public GameObject MapPointMidPointInstance;
-	public MapPoint()
-	{
-	}
 	private void Start()
 	{
 	if (this.MapPointMidPoint != null)

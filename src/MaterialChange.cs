@@ -6,9 +6,6 @@ public class MaterialChange : MonoBehaviour
 	public GameObject frog;
 	private int index;
 	public GUISkin customSkin;
-	public MaterialChange()
-	{
-	}
 	private void Start()
 	{
 		// mats must be non-empty, since index starts at 0.

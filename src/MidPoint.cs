@@ -8,9 +8,6 @@ public class MidPoint : MonoBehaviour
 	public SpriteRenderer Image;
 	public SpriteRenderer MapPointImage;
 	public float Distance = 250f;
-	public MidPoint()
-	{
-	}
 	private void Start()
 	{
 	this.Image = base.gameObject.GetComponent<SpriteRenderer>();

@@ -9,9 +9,6 @@ public class UIHandler : MonoBehaviour
 	public GameObject FruitCatchingButton;
 	public GameObject[] ObjecttiveArr;
 	public GameObject GameCompletePanel;
-	public UIHandler()
-	{
-	}
 	public void GameComplete()
 	{
 		Debug.Log("Level complete");

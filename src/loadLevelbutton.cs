@@ -5,9 +5,6 @@ public class loadLevelbutton : MonoBehaviour
 	public Texture2D normalTex;
 	public Texture2D hoverTex;
 	public int loadLevel;
-	public loadLevelbutton()
-	{
-	}
 	private void OnMouseEnter()
 	{
 		// Needs a GUITexture on this object for the hover swap to work.
