@@ -12,7 +12,7 @@ public class FIeldUriya : MonoBehaviour
 	public GameObject Gobar;
 	public GameObject dropingGobargettingPosintion;
 	public GameObject HelpingArrows;
-	private bool cal;
+	private bool canDropGobar;
 	private GameObject player;
 	public GameObject HomeTriger;
 	public ThirdPersonController thirdpesoncontrollerScript;
@@ -26,7 +26,7 @@ public class FIeldUriya : MonoBehaviour
 	this.HomeTriger.SetActive(false);
 	this.Gobar.SetActive(false);
 	this.HelpingArrows.SetActive(true);
-	this.cal = true;
+	this.canDropGobar = true;
 	}
 	private void Update()
 	{
@@ -34,9 +34,9 @@ public class FIeldUriya : MonoBehaviour
 	}
 	private void OnTriggerEnter(Collider other)
 	{
-		// cal stays true until GobarCaling runs. A second entry inside the two seconds schedules
-		// another call, but that call finds cal false and does nothing.
-		if (this.cal && other.gameObject.name == "Dude")
+		// canDropGobar stays true until GobarCaling runs. A second entry inside the two seconds
+		// schedules another call, but that call finds canDropGobar false and does nothing.
+		if (this.canDropGobar && other.gameObject.name == "Dude")
 		{
 			this.player = other.gameObject;
 			this.Joystick.SetActive(false);
@@ -48,11 +48,11 @@ public class FIeldUriya : MonoBehaviour
 	}
 	private void GobarCaling()
 	{
-		if (this.cal)
+		if (this.canDropGobar)
 		{
 			this.Gobar.transform.position = this.dropingGobargettingPosintion.transform.position;
 			this.Gobar.SetActive(true);
-			this.cal = false;
+			this.canDropGobar = false;
 			// The player was cached on entry, so this needs OnTriggerEnter to have run first.
 			this.player.gameObject.GetComponent<ThirdPersonController>().enabled = true;
 			this.Joystick.SetActive(true);

@@ -7,14 +7,14 @@ public class timescaling : MonoBehaviour
     void Start()
     {
         // One second after start, the game is paused.
-        Invoke("A", 1f);
+        Invoke("PauseGame", 1f);
     }
 
     void Update()
     {
         
     }
-    void A()
+    void PauseGame()
     {
         // A time scale of 0 also stops Invoke timers and scaled animation; only unscaled time
         // keeps running.
