@@ -14,7 +14,8 @@ public class HomeEntering : MonoBehaviour
 		{
 			this.uihandlerScript.GameComplete();
 		}
-		// In level 2, child 0 of whatever entered, if it has one, is hidden, whether or not the level completed.
+		// In level 2, child 0 of whatever entered, if it has one, is hidden, whether or not the level
+		// completed.
 		if (level == 2 && other.gameObject.transform.childCount > 0)
 		{
 			other.gameObject.transform.GetChild(0).gameObject.SetActive(false);

@@ -14,7 +14,8 @@ public class HomeUnconditionalReach : MonoBehaviour
 		{
 			this.uihandlerScript.GameComplete();
 		}
-		// In level 2, child 0 of any entering object that has one is hidden, even if it is not the player.
+		// In level 2, child 0 of any entering object that has one is hidden, even if it is not the
+		// player.
 		if (level == 2 && other.gameObject.transform.childCount > 0)
 		{
 			other.gameObject.transform.GetChild(0).gameObject.SetActive(false);

@@ -223,8 +223,9 @@ public class ReachingHomeTests : SceneTest
 		GameObject calf = Object("Calf");
 		Object("CalfChild0", calf);
 		Enter(home.gameObject, calf);
-		Enter(home.gameObject, Object("Ground"));
-		Enter(reach.gameObject, GameObject.Find("Ground"));
+		GameObject ground = Object("Ground");
+		Enter(home.gameObject, ground);
+		Enter(reach.gameObject, ground);
 		Assert.False(ui.GameCompletePanel.activeSelf || calf.transform.GetChild(0).gameObject.activeSelf);
 		GameObject player = Visitor("Dude", 0, "Untagged");
 		player.tag = "player";
